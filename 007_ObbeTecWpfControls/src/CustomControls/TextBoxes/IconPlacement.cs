@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+using ComboBox = System.Windows.Controls.ComboBox;
+
+namespace ObbeTec.Wpf.Controls.CustomControls.TextBoxes;
+
+/// <summary>
+/// Side of the text box on which the icon is placed.
+/// </summary>
+public enum IconPlacement
+{
+    Left,
+    Right
+}

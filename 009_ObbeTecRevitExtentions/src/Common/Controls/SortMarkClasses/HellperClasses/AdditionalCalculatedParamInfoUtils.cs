@@ -1,0 +1,52 @@
+using ObbeTec.BimCore.Enums;
+using ObbeTec.BimCore.Models.Parameters;
+using ObbeTec.Revit.Extentions.Utilities;
+using Autodesk.Revit.DB;
+
+namespace ObbeTec.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses
+{
+    public static class AdditionalCalculatedParamInfoUtils
+    {
+        /// <summary>
+        /// These uids are compared with ordinal string equality, so the case and hyphenated format
+        /// must match exactly; a lowercase or brace-wrapped form of the same GUID is not
+        /// recognised.
+        /// </summary>
+        public static string ByConfigParamGuid = "6D0E0173-3C21-4896-B996-9FB0F8EF743B";
+        public static string CreateSharedParamGuid = "9F2B2CB6-2F4E-4915-B0DB-F47B31083911";
+        public static string CalculatedSortMarkParamGuid = "954C61B0-1066-4FE2-89EE-4832D32C8857";
+
+        public static ParamInfo ConstructByConfigurationParamInfo()
+        {
+          return    new ParamInfo(ByConfigParamGuid, TranslationUtilities.GetText("globalCaptionParameterByConfiguration", "<Select Predefined Configuration with Parameter>"));
+        }
+      
+        public static ParamInfo ConstructCreateSharedParamParamInfo()
+        {
+          return   new ParamInfo(CreateSharedParamGuid, TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"));
+        }
+      
+        public static ParamInfo ConstructSortMarkNumberParameterData()
+        {
+          // The entry is marked read-only with integer storage because its value is computed
+          // rather than stored in the model.
+          return new ParamInfo() { Uid = CalculatedSortMarkParamGuid, Name = TranslationUtilities.GetText("globalCaptionSortMarkNumber", "Sort Mark Number"), Source = ParameterSource.Additional, ParamStorageType = StorageType.Integer, IsReadOnly = true } ;
+        }
+      
+        public static bool IsByConfigParam(this string uid)
+        {
+          // A null uid returns false here.
+          return uid == ByConfigParamGuid;
+        }
+      
+        public static bool IsCreateSharedParamGuid(this string uid)
+        {
+          return uid == CreateSharedParamGuid;
+        }
+      
+        public static bool IsCalculatedSortMarkParamGuid(this string uid)
+        {
+          return uid == CalculatedSortMarkParamGuid;
+        }
+    }
+}

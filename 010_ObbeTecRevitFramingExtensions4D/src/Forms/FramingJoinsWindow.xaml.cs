@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace ObbeTec.Revit.FramingExtensions4D.Forms
+{
+    public partial class UserControl2 : UserControl
+    {
+        /// <summary>
+        /// Only loads the XAML; its inputs have no bindings or handlers here.
+        /// </summary>
+        public UserControl2()
+        {
+            InitializeComponent();
+        }
+    }
+}
