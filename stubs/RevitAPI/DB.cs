@@ -17,6 +17,12 @@ namespace Autodesk.Revit.DB
         public override string ToString() => Value.ToString(CultureInfo.InvariantCulture);
     }
 
+    public enum StorageType
+    {
+        None,
+        Integer
+    }
+
     public class Element
     {
         public Element(ElementId id)
