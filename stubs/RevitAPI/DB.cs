@@ -1,6 +1,7 @@
 // Stand-in for Revit's API (Autodesk.Revit.DB): Revit is the host program and is not served here.
 // It holds only the members the parts call, doing their work in memory.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace Autodesk.Revit.DB
@@ -116,5 +117,79 @@ namespace Autodesk.Revit.DB
         }
 
         public static Line CreateBound(XYZ endpoint1, XYZ endpoint2) => new Line(endpoint1, endpoint2);
+    }
+
+    public class ElementSet
+    {
+    }
+
+    public class Document
+    {
+        /// <summary>The names of the transactions committed on this document, in order.</summary>
+        public IList<string> CommittedTransactionNames { get; } = new List<string>();
+    }
+
+    public enum TransactionStatus
+    {
+        Uninitialized,
+        Started,
+        RolledBack,
+        Committed
+    }
+
+    public class Transaction : IDisposable
+    {
+        private readonly Document _document;
+        private readonly string _name;
+        private TransactionStatus _status = TransactionStatus.Uninitialized;
+
+        public Transaction(Document document, string name)
+        {
+            _document = document;
+            _name = name;
+        }
+
+        /// <summary>As in Revit, a transaction without a name cannot start.</summary>
+        public TransactionStatus Start()
+        {
+            if (string.IsNullOrWhiteSpace(_name))
+            {
+                throw new InvalidOperationException("A transaction needs a name to start.");
+            }
+
+            return _status = TransactionStatus.Started;
+        }
+
+        public TransactionStatus Commit()
+        {
+            EnsureStarted();
+            _document.CommittedTransactionNames.Add(_name);
+            return _status = TransactionStatus.Committed;
+        }
+
+        public TransactionStatus RollBack()
+        {
+            EnsureStarted();
+            return _status = TransactionStatus.RolledBack;
+        }
+
+        public TransactionStatus GetStatus() => _status;
+
+        /// <summary>A transaction still open when disposed is rolled back.</summary>
+        public void Dispose()
+        {
+            if (_status == TransactionStatus.Started)
+            {
+                RollBack();
+            }
+        }
+
+        private void EnsureStarted()
+        {
+            if (_status != TransactionStatus.Started)
+            {
+                throw new InvalidOperationException("The transaction has not been started.");
+            }
+        }
     }
 }
