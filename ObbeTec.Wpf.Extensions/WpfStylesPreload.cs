@@ -1,0 +1,9 @@
+namespace ObbeTec.Wpf.Extensions
+{
+    /// <summary>
+    /// Creating one makes the runtime load this library; see ObbeTec.Wpf.Preload.Preloader.
+    /// </summary>
+    public class WpfStylesPreload
+    {
+    }
+}
