@@ -3,10 +3,8 @@ using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 
-using ObbeTec.ElementUtils.ElementTypeUtils;
 using ObbeTec.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using ObbeTec.Revit.FramingExtensions4D.Classes.Utils;
-using ObbeTec.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 
 using Config = ObbeTec.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 

@@ -1,0 +1,17 @@
+// Stand-in for the drag-and-drop package GongSolutions.Wpf.DragDrop, which is not served here. It
+// keeps the two flags a view sets on an element, as attached properties; it drags nothing.
+using System.Windows;
+
+namespace GongSolutions.Wpf.DragDrop
+{
+    public static class DragDrop
+    {
+        public static readonly DependencyProperty IsDragSourceProperty = DependencyProperty.RegisterAttached("IsDragSource", typeof(bool), typeof(DragDrop), new PropertyMetadata(false));
+
+        public static readonly DependencyProperty IsDropTargetProperty = DependencyProperty.RegisterAttached("IsDropTarget", typeof(bool), typeof(DragDrop), new PropertyMetadata(false));
+
+        public static void SetIsDragSource(UIElement target, bool value) => target.SetValue(IsDragSourceProperty, value);
+
+        public static void SetIsDropTarget(UIElement target, bool value) => target.SetValue(IsDropTargetProperty, value);
+    }
+}
