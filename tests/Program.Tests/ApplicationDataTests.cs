@@ -30,6 +30,11 @@ namespace Program.Tests
             ApplicationData.GetFileName("nested\\settings.xml", ApplicationData.FileExistsAction.None);
 
             Assert.True(Directory.Exists(Path.Combine(RoamingFolder, "Product", "Sub", "nested")));
+
+            string inNewFolder = ApplicationData.GetFileNameInFolder("settings.xml", Path.Combine(Root, "new"), ApplicationData.FileExistsAction.None);
+            File.WriteAllText(inNewFolder, "written");
+
+            Assert.Equal("written", File.ReadAllText(Path.Combine(Root, "new", "settings.xml")));
         }
 
         [Fact]

@@ -275,13 +275,13 @@ namespace ObbeTec.Utilities.AppDomainUtils
 
             if (!Directory.Exists(lFolder))
             {
-                // The loop walks the segments of FileName, not the folder, so a missing Folder is
-                // created together with subfolders named after the parts of the file name,
-                // including the file name itself.
+                // The folder is created first, then any subfolders that FileName carries; its
+                // last segment is the file itself and is left to the caller.
                 string[] lFolderList = FileName.Split('\\');
                 string lFolderNew = Folder;
+                Directory.CreateDirectory(lFolderNew);
 
-                for (int i = 0; i <= lFolderList.Length - 1; i++)
+                for (int i = 0; i < lFolderList.Length - 1; i++)
                 {
                     lFolderNew = lFolderNew + "\\" + lFolderList[i];
                     if (!Directory.Exists(lFolderNew))
