@@ -579,10 +579,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
         {
             string UserFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string ApplicationData_ProductF75 = ObbeTec.Utilities.Properties.Resources.ApplicationData_ProductF75;
-            string ApplicationData_SubProductF75 = ObbeTec.Utilities.Properties.Resources.ApplicationData_SubProductF75;
-            string Folder = Path.Combine(ApplicationData_ProductF75, ApplicationData_SubProductF75);
-            string lFolder = Path.Combine(UserFolder, Folder);
+            string lFolder = GetApplicationDataAndToolFolder();
 
             // Writes a probe file and deletes it again; any exception during that means no write
             // access.
@@ -685,7 +682,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
                     return ObbeTec.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, path, useCache: false, useCanDeserializeToCheck: false);
                 }
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -713,12 +710,12 @@ namespace ObbeTec.Utilities.AppDomainUtils
             try
             {
                 string pathOldUser = GetFileName(pathOld, DeleteIfExist: false);
-                // The target is deleted first because File.Copy without overwrite throws if it
-                // exists. All failures are swallowed, and the old file is deleted only after the
-                // copy succeeds.
-                string pathNewUser = GetFileName(pathNew, DeleteIfExist: true);
+                // The copy overwrites the target, so a missing or locked source leaves it as it
+                // was. All failures are swallowed, and the old file is deleted only after the copy
+                // succeeds.
+                string pathNewUser = GetFileName(pathNew, DeleteIfExist: false);
 
-                File.Copy(pathOldUser, pathNewUser);
+                File.Copy(pathOldUser, pathNewUser, true);
                 File.Delete(pathOldUser);
             }
             catch (Exception ex)
@@ -790,11 +787,11 @@ namespace ObbeTec.Utilities.AppDomainUtils
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
             // Returns an empty string when the copy fails.
-            string destinationFullFileName = GetFileName(destinationFileName, DeleteIfExist: true);
+            string destinationFullFileName = GetFileName(destinationFileName, DeleteIfExist: false);
 
             try
             {
-                File.Copy(sourceFullFileName, destinationFullFileName);
+                File.Copy(sourceFullFileName, destinationFullFileName, true);
                 return destinationFullFileName;
             }
             catch
