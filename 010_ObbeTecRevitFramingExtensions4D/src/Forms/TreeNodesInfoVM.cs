@@ -199,11 +199,11 @@ namespace ObbeTec.Revit.FramingExtensions4D.Forms
             if (mt == Autodesk.Revit.DB.Structure.StructuralMaterialType.Steel)
             {
                 _nogging.ResourceImage = TREE_RESOURCE_PATH + "Bridging.png";
-                _nogging.TAG = "Nogging";
+                _nogging.TAG = "Bridging";
                 _nogging.PreviewResourceImage = "Bridging";
 
                 _nogging2.ResourceImage = TREE_RESOURCE_PATH + "Bridging.png";
-                _nogging2.TAG = "Nogging";
+                _nogging2.TAG = "Bridging";
             }
 
             // This runs for every material, not only steel, so Nogging2 always previews "Bridging"

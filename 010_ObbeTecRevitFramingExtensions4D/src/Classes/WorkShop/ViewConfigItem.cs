@@ -44,7 +44,8 @@ namespace ObbeTec.Revit.FramingExtensions4D.Classes.WorkShop {
                             } // try
                         } // for (int i = 1; i <= 50; i++)
                     } else {
-                        view.SetViewName(viewNamePrefix + name);
+                        // A failed rename is reported by the name check below.
+                        try { view.SetViewName(viewNamePrefix + name); } catch { }
                     } // if (tryToSetOtherNameIfFailedToSetPassedOne)
 
                     // This compares against the requested name, not the alternative actually
@@ -57,6 +58,7 @@ namespace ObbeTec.Revit.FramingExtensions4D.Classes.WorkShop {
                     } // if (view.GetViewName() != viewNamePrefix + name)
                 } // if (view is not null && !string.IsNullOrWhiteSpace(viewNamePrefix + name))
             } catch {
+                return false;
             } // try
             return true;
         } // public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
