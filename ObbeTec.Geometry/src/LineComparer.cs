@@ -4,8 +4,8 @@ using Autodesk.Revit.DB;
 namespace ObbeTec.Geometry
 {
     /// <summary>
-    /// Provides a comparer for Revit Line objects. (Recommended usage: Can be used in a HashSet to determine unique lines, in fact),
-    /// this is where the custom comparison algorithm resides.
+    /// Compares Revit Line objects by their end points; can be used in a HashSet to find unique
+    /// lines.
     /// </summary>
     public class LineComparer : IEqualityComparer<Line>
     {
@@ -31,8 +31,8 @@ namespace ObbeTec.Geometry
         {
             try
             {
-                // The hash comes from the start point's text followed by the end point's text. In
-                // .NET 8 string hashes change between processes, so never store these values.
+                // The hash comes from the start point's text followed by the end point's text.
+                // String hashes may differ between processes, so never store these values.
                 return (CurveUtils.GetEndPoint(obj, 0).ToString()
                     + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
             }
