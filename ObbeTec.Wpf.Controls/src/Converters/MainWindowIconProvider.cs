@@ -26,10 +26,10 @@ public class MainWindowIconProvider : MarkupExtension, IValueConverter
     public MainWindowIconProvider()
     {
         _default = new BitmapImage(new Uri("pack://application:,,,/ObbeTec.Wpf.Controls;component/Resources/default_icon16.ico", UriKind.RelativeOrAbsolute));
-        _modelingAndDesign = new BitmapImage(new Uri("pack://application:,,,/ObbeTec.Wpf.Controls;component/Resources/3d_modeling_icon16.ico", UriKind.RelativeOrAbsolute)); ;
-        _draftingAndDocumentation = new BitmapImage(new Uri("pack://application:,,,/ObbeTec.Wpf.Controls;component/Resources/2d_drafting_icon16.ico", UriKind.RelativeOrAbsolute)); ;
-        _designDataAndExchange = new BitmapImage(new Uri("pack://application:,,,/ObbeTec.Wpf.Controls;component/Resources/data_managament_icon16.ico", UriKind.RelativeOrAbsolute)); ;
-        _platforms = new BitmapImage(new Uri("pack://application:,,,/ObbeTec.Wpf.Controls;component/Resources/default_icon16.ico", UriKind.RelativeOrAbsolute)); ;
+        _modelingAndDesign = new BitmapImage(new Uri("pack://application:,,,/ObbeTec.Wpf.Controls;component/Resources/3d_modeling_icon16.ico", UriKind.RelativeOrAbsolute));
+        _draftingAndDocumentation = new BitmapImage(new Uri("pack://application:,,,/ObbeTec.Wpf.Controls;component/Resources/2d_drafting_icon16.ico", UriKind.RelativeOrAbsolute));
+        _designDataAndExchange = new BitmapImage(new Uri("pack://application:,,,/ObbeTec.Wpf.Controls;component/Resources/data_managament_icon16.ico", UriKind.RelativeOrAbsolute));
+        _platforms = new BitmapImage(new Uri("pack://application:,,,/ObbeTec.Wpf.Controls;component/Resources/default_icon16.ico", UriKind.RelativeOrAbsolute));
     }
     public override object ProvideValue(IServiceProvider serviceProvider)
     {
@@ -49,8 +49,6 @@ public class MainWindowIconProvider : MarkupExtension, IValueConverter
             // Every path returns the default bitmap; the brand-specific images loaded in the
             // constructor are not read here.
             BitmapImage result = _default;
-
-            result = _default;
 
             if (value is Window window)
             {

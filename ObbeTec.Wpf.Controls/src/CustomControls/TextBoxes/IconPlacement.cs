@@ -1,6 +1,3 @@
-using System.Windows.Controls;
-using ComboBox = System.Windows.Controls.ComboBox;
-
 namespace ObbeTec.Wpf.Controls.CustomControls.TextBoxes;
 
 /// <summary>
