@@ -4,7 +4,7 @@ using System.Windows;
 
 namespace ObbeTec.Revit.FramingExtensions4D.Forms
 {
-    public partial class UserControl1 : Window, INotifyPropertyChanged
+    public partial class FrameEndsWindow : Window, INotifyPropertyChanged
     {
         /// <summary>
         /// Raises PropertyChanged on every set, even for the same value. This keeps the three radio
@@ -24,7 +24,7 @@ namespace ObbeTec.Revit.FramingExtensions4D.Forms
         /// </summary>
         private FrameEndType _endType = FrameEndType._0Y2X;
 
-        public UserControl1()
+        public FrameEndsWindow()
         {
             InitializeComponent();
         }

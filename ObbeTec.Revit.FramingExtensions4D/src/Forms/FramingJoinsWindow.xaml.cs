@@ -2,12 +2,12 @@ using System.Windows.Controls;
 
 namespace ObbeTec.Revit.FramingExtensions4D.Forms
 {
-    public partial class UserControl2 : UserControl
+    public partial class FramingJoinsWindow : UserControl
     {
         /// <summary>
         /// Only loads the XAML; its inputs have no bindings or handlers here.
         /// </summary>
-        public UserControl2()
+        public FramingJoinsWindow()
         {
             InitializeComponent();
         }
