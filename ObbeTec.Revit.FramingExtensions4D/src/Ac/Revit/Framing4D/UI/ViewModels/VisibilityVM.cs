@@ -20,7 +20,7 @@ public class VisibilityVM : INotifyPropertyChanged
     private bool _back;
     private bool _front = true;
     private bool _side = true;
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeomentryFrontReadOnly = true;
     /// <summary>
     /// CTOR
     /// </summary>
@@ -88,12 +88,11 @@ public class VisibilityVM : INotifyPropertyChanged
     [XmlIgnore]
     public bool IsMainGeomentryFrontReadOnly
     {
-        // Despite the field name, true means the Front option is locked. It becomes true whenever
-        // Side or Back is on.
-        get => _isMainGeomentryFrontEnabled;
+        // True means the Front option is locked. It becomes true whenever Side or Back is on.
+        get => _isMainGeomentryFrontReadOnly;
         set
         {
-            _isMainGeomentryFrontEnabled = value;
+            _isMainGeomentryFrontReadOnly = value;
             OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
         }
     }
