@@ -83,7 +83,7 @@ namespace ObbeTec.Revit.FramingExtensions4D.Forms
             // Stored on the settings before any subscription below. The aggregator may be null
             // when the caller passes none.
             sas._eventAggregator = eventAggregator;
-            _sas = ((SmartAssembliesSettingsVM)sas);
+            _sas = sas;
             _sas.PropertyChanged += SettingsChangeed;
 
             // If this subscription throws, it is skipped and construction continues. Changes to
@@ -108,7 +108,7 @@ namespace ObbeTec.Revit.FramingExtensions4D.Forms
 
             // Builds the nodes and ends with an initial refresh, so it must run after the
             // subscriptions above.
-            TestInit();
+            InitTreeNodes();
         }
 
         
@@ -116,7 +116,7 @@ namespace ObbeTec.Revit.FramingExtensions4D.Forms
         /// Creates the four tree nodes and their tab providers. The order of TreeNodes.Add calls is
         /// the order shown in the tree.
         /// </summary>
-        private void TestInit()
+        private void InitTreeNodes()
         {
 
             CommonDimensioningInViewTabProvider cdiViewT = new CommonDimensioningInViewTabProvider();
@@ -203,7 +203,7 @@ namespace ObbeTec.Revit.FramingExtensions4D.Forms
                             var method = tab.GetType().GetMethod("RefreshTabImages");
                             if (method != null)
                             {
-                                var result = method.Invoke(tab, new object[] { SAS });
+                                method.Invoke(tab, new object[] { SAS });
                             }
                         }
                         catch
