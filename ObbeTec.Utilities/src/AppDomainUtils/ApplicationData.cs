@@ -599,11 +599,11 @@ namespace ObbeTec.Utilities.AppDomainUtils
 
                     File.Delete(lPathDB);
                 }
-                catch (UnauthorizedAccessException ex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -626,11 +626,11 @@ namespace ObbeTec.Utilities.AppDomainUtils
 
                     File.Delete(lPathDB);
                 }
-                catch (UnauthorizedAccessException ex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch(Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -658,11 +658,11 @@ namespace ObbeTec.Utilities.AppDomainUtils
 
                     File.Delete(lPathDB);
                 }
-                catch (UnauthorizedAccessException ex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -718,7 +718,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
                 File.Copy(pathOldUser, pathNewUser, true);
                 File.Delete(pathOldUser);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -772,7 +772,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
             {
                 File.Delete(fullPath);
             }
-            catch(Exception ex)
+            catch (Exception)
             {
 
             }

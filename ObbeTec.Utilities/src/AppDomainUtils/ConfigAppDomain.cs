@@ -13,7 +13,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
     {
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.LibraryPathFull", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -30,7 +30,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.LibraryPath", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -49,7 +49,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
         {
             try
             {
-                return ConfigAppDomain.GetValue("ObbeTec.Domain.LibraryPath", "").ToString();
+                return ConfigAppDomain.GetValue("ObbeTec.Domain.LibraryPath", "");
             }
             catch
             {
@@ -63,7 +63,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
         {
             try
             {
-                return ConfigAppDomain.GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return ConfigAppDomain.GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -181,7 +181,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
                 // Clear
                 ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsF75.ActiveFunction", "");
             }
-            catch (Exception exception)
+            catch (Exception)
             {
             }
         }
@@ -206,7 +206,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.ComponentDisplayName", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -216,12 +216,12 @@ namespace ObbeTec.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.ActiveFunction", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.ComponentName", "tools4revit").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -231,7 +231,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.DisplayVersion", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -241,7 +241,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.ProgramDataForlder", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsF75.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
@@ -257,7 +257,7 @@ namespace ObbeTec.Utilities.AppDomainUtils
                     HttpLinkLauncher.OpenLink(lLink);
                 }
             }
-            catch (Exception exception)
+            catch (Exception)
             {
             }
         }        
