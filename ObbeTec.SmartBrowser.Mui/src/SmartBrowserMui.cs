@@ -1,4 +1,3 @@
-using System.Text;
 using System.Runtime.CompilerServices;
 
 namespace ObbeTec.SmartBrowser.Mui
