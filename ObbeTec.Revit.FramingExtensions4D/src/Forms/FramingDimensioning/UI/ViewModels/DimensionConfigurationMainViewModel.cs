@@ -8,7 +8,7 @@ namespace ObbeTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMod
     public class DimensionConfigurationMainViewModel : ViewModelBaseForDetails
     {
         /// <summary>
-        /// Called once the window is loaded; the parts give it nothing to load.
+        /// Called once the window is loaded.
         /// </summary>
         public void Load()
         {
